@@ -14,9 +14,8 @@ namespace TallyQRCodeGen
         {
             try
             {
-                // Texts shorter than 28 characters make Substring throw, so no file is written and
-                // the user only sees the message box; characters past 28 are left out of the name.
-                string FileName = EWayBillno.Substring(0, 28) + ".jpg";
+                // Characters past 28 are left out of the name.
+                string FileName = EWayBillno.Substring(0, Math.Min(28, EWayBillno.Length)) + ".jpg";
                 FilePath = FilePath + "\\" + FileName;
                 // Level H lets the code still scan when part of the printed picture is damaged.
                 var QRdata = new QrEncoder(ErrorCorrectionLevel.H).Encode(EWayBillno);
